@@ -1,0 +1,6 @@
+namespace SharedKernel.Integrations.Controllership.Metrica;
+
+/// <summary>
+/// DTO para agregação de notas de saída (vendas)
+/// </summary>
+public record NotaSaidaDTO(decimal ValorTotal);

@@ -1,0 +1,9 @@
+namespace SharedKernel.Integrations.Controllership.Orcamento.Calculated.Store;
+
+/// <summary>
+/// DTO para Vendas Devolução por Loja.
+/// </summary>
+public record VendaDevolucaoStoreByStorePeriodDTO(
+    int LojaId,
+    decimal ValorTotal
+);
