@@ -18,6 +18,10 @@ public static class Configuration
     public static string HubIdenty { get; set; } = string.Empty;
     public static string HubAccessKey { get; set; } = string.Empty;
     /// <summary>
+    /// Address pinged at startup to report the internet state.
+    /// </summary>
+    public static string PingAddress { get; set; } = "8.8.8.8";
+    /// <summary>
     /// Kept as text, so callers must parse it; a value that is not a number fails there rather than
     /// here.
     /// </summary>

@@ -73,6 +73,8 @@ class Program
                     Configuration.ConnectionString = string.Empty;
                 }
 
+                Configuration.PingAddress = config.GetValue<string>("PingAddress") ?? Configuration.PingAddress;
+
                 // Missing Environment falls back to "Development". Matching is case-sensitive, so
                 // "production" lands in the final else branch and points at localhost.
                 Configuration.Environment = config.GetValue<string>("Environment") ?? "Development";
@@ -80,7 +82,7 @@ class Program
                 if (Configuration.Environment == "Production")
                 {
                     // HubUrl must stay the ApiUrl host plus "/hub". Only Production leaves
-                    // StorageUrl empty, and every other branch sets the same storage host.
+                    // StorageUrl empty; the local branch takes a StorageUrl setting when given.
                     Configuration.ApiUrl = "https://api.hubplatform.example/";
                     Configuration.HubUrl = "https://api.hubplatform.example/hub";
                     Configuration.HubIdenty = config.GetValue<string>("Identy") ?? string.Empty;
@@ -109,7 +111,7 @@ class Program
                     Configuration.HubUrl = "https://localhost:5005/hub";
                     Configuration.HubIdenty = config.GetValue<string>("Identy") ?? string.Empty;
                     Configuration.HubAccessKey = config.GetValue<string>("AccessKey") ?? string.Empty;
-                    Configuration.StorageUrl = "https://storage.hubplatform.example";
+                    Configuration.StorageUrl = config.GetValue<string>("StorageUrl") ?? "https://storage.hubplatform.example";
                 }
 
 

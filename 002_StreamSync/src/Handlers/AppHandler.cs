@@ -1,6 +1,6 @@
 using SharedKernel;
 using SharedKernel.Application.Commands;
-using SharedKernel.Common.Enums;
+using SharedKernel.Domain.Enums;
 using SharedKernel.Common.Requests;
 using SharedKernel.Common.Responses;
 using StreamSync.Commands;

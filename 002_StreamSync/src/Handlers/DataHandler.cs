@@ -4,7 +4,7 @@ using Microsoft.Extensions.Logging;
 using Npgsql;
 using SharedKernel;
 using SharedKernel.Application.Commands;
-using SharedKernel.Common.Enums;
+using SharedKernel.Domain.Enums;
 using SharedKernel.Common.Requests;
 using SharedKernel.Common.Responses;
 using StreamSync.Contracts;

@@ -1,6 +1,7 @@
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
+using SharedKernel;
 
 namespace StreamSync.Helpers;
 
@@ -11,8 +12,7 @@ public class NetworkHelper
         try
         {
             Ping ping = new Ping();
-            string googleDnsAddress = "8.8.8.8";
-            PingReply reply = ping.Send(googleDnsAddress);
+            PingReply reply = ping.Send(Configuration.PingAddress);
 
             return reply.Status == IPStatus.Success;
         }

@@ -189,6 +189,8 @@ public class AuthorizeProvider : AuthenticationStateProvider, IAuthorizeProvider
     {
         try
         {
+            // JWT segments are base64url: '-' and '_' stand for '+' and '/'.
+            base64 = base64.Replace('-', '+').Replace('_', '/');
             switch (base64.Length % 4)
             {
                 case 2: base64 += "=="; break;

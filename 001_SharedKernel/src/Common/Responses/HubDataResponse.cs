@@ -8,6 +8,23 @@ public class HubDataResponse(string? correlationId, string userId, string forUse
     string command, string dataJson, bool isSuccess, DateTimeOffset? receivedAt)
 {
     /// <summary>
+    /// An empty, unsuccessful reply that only echoes the routing fields.
+    /// </summary>
+    public HubDataResponse(string? correlationId, string userId, string forUserId, string forGroupId, string command)
+        : this(correlationId, userId, forUserId, forGroupId, command, string.Empty, false, null)
+    {
+    }
+
+    /// <summary>
+    /// A reply not yet stamped on arrival, so ReceivedAt stays null.
+    /// </summary>
+    public HubDataResponse(string? correlationId, string userId, string forUserId, string forGroupId,
+        string command, string dataJson, bool isSuccess)
+        : this(correlationId, userId, forUserId, forGroupId, command, dataJson, isSuccess, null)
+    {
+    }
+
+    /// <summary>
     /// Null when the message answers no earlier request; otherwise lets the sender match reply to
     /// request.
     /// </summary>

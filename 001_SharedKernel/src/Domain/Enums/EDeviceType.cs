@@ -12,5 +12,7 @@ public enum EDeviceType : short
     iPadOS = 4,
     Linux = 5,
     Windows = 6,
-    Browser = 7
+    Browser = 7,
+    Control360 = 8,
+    Other = 9
 }
