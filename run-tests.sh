@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 
-if ! command -v pg_lsclusters >/dev/null; then
+if [ -z "$(pg_lsclusters --no-header 2>/dev/null)" ]; then
     apt-get update
     DEBIAN_FRONTEND=noninteractive apt-get install -y postgresql
 fi
