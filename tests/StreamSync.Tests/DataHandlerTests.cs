@@ -53,7 +53,7 @@ public class DataHandlerTests
 
         Assert.True(reply.IsSuccess);
         Assert.Equal("c-2", reply.CorrelationId);
-        var rows = JsonSerializer.Deserialize<VendaPdvByStoreDateDTO[]>(reply.DataJson);
+        var rows = JsonSerializer.Deserialize<VendaPdvByStoreDateDTO[]>(reply.DataJson)!;
         Assert.Equal(
             [new VendaPdvByStoreDateDTO(1, new DateOnly(2026, 12, 1), 1500.50m, 0m, 1.5m), new VendaPdvByStoreDateDTO(2, new DateOnly(2026, 12, 2), 980.25m, 0m, 1.5m)],
             rows);
