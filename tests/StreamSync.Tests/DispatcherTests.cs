@@ -21,7 +21,7 @@ public class DispatcherTests
     /// <summary>
     /// The dispatcher with the handlers registered as Program.cs registers them.
     /// </summary>
-    private static ICommandDispatcher BuildDispatcher()
+    internal static ICommandDispatcher BuildDispatcher()
     {
         var services = new ServiceCollection();
         services.AddLogging();
