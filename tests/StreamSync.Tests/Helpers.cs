@@ -19,6 +19,12 @@ public sealed class FakeHttpHandler(Func<HttpRequestMessage, HttpResponseMessage
 
     public static HttpResponseMessage Json(string json) =>
         new(HttpStatusCode.OK) { Content = new StringContent(json, Encoding.UTF8, "application/json") };
+
+    /// <summary>
+    /// The platform's successful login answer, a Response of TokenDTO as JSON.
+    /// </summary>
+    public static HttpResponseMessage LoginAnswer(string token, DateTime expiration) =>
+        Json($"{{\"data\":{{\"token\":\"{token}\",\"expiration\":\"{expiration:O}\"}},\"isSuccess\":true,\"messageKey\":\"Authorized\"}}");
 }
 
 /// <summary>

@@ -77,7 +77,7 @@ public class LoginHandlerTests
         var handler = new FakeHttpHandler(request =>
         {
             Assert.Equal("/v6/auth/system", request.RequestUri!.AbsolutePath);
-            return FakeHttpHandler.Json($"{{\"data\":{{\"token\":\"t.o.k\",\"expiration\":\"{expiration:O}\"}},\"isSuccess\":true,\"messageKey\":\"Authorized\"}}");
+            return FakeHttpHandler.LoginAnswer("t.o.k", expiration);
         });
 
         TokenDTO? token = await new LoginHandler(new HttpClient(handler) { BaseAddress = new Uri("https://localhost:5005/") }).HandlerAsync();

@@ -26,8 +26,7 @@ public class TokenRefreshServiceTests
 
     private static async Task<(AuthorizeProvider Provider, RecordingHubService Hub, FakeHttpHandler Login)> Start(TimeSpan tokenLifetime, CancellationToken ct)
     {
-        var login = new FakeHttpHandler(_ => FakeHttpHandler.Json(
-            $"{{\"data\":{{\"token\":\"{RenewedToken}\",\"expiration\":\"{DateTime.UtcNow.AddHours(8):O}\"}},\"isSuccess\":true,\"messageKey\":\"Authorized\"}}"));
+        var login = new FakeHttpHandler(_ => FakeHttpHandler.LoginAnswer(RenewedToken, DateTime.UtcNow.AddHours(8)));
         var provider = new AuthorizeProvider(new HttpClient());
         await provider.LoginAsync(new TokenDTO(TestJwt.Make("{\"sub\":\"first\"}"), DateTime.UtcNow.Add(tokenLifetime)));
         var hub = new RecordingHubService();
