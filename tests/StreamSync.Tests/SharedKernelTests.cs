@@ -10,10 +10,10 @@ namespace StreamSync.Tests;
 
 public class DateTimeExtensionsTests
 {
-    // 2024-05-15 is a Wednesday; the range 15th-24th holds 10 days.
+    // 2024-05-15 is a Wednesday; the range 15th-24th holds 10 days. 2023-05-17 is the first Wednesday on or after 2023-05-15.
     [Theory]
     [InlineData(EPeriodType.PreviousYear, ECalendarType.ByDay, "2024-05-15", "2024-05-24", "2023-05-15", "2023-05-24")]
-    [InlineData(EPeriodType.PreviousYear, ECalendarType.ByDayOfWeek, "2024-05-15", "2024-05-24", "2023-05-15", "2023-05-24")]
+    [InlineData(EPeriodType.PreviousYear, ECalendarType.ByDayOfWeek, "2024-05-15", "2024-05-24", "2023-05-17", "2023-05-26")]
     [InlineData(EPeriodType.CustomPeriod, ECalendarType.ByDay, "2024-05-15", "2024-05-24", "2024-05-05", "2024-05-14")]
     [InlineData(EPeriodType.CustomPeriod, ECalendarType.ByDayOfWeek, "2024-05-15", "2024-05-24", "2024-05-01", "2024-05-10")]
     [InlineData(EPeriodType.CustomPeriod, ECalendarType.ByDay, "2024-05-15", "2024-05-10", "2024-05-14", "2024-05-09")]
@@ -80,6 +80,12 @@ public class StringAndValidationTests
         Assert.Equal(string.Empty, ((string?)null).OnlyNumbers());
         Assert.Equal("id=1&id=2&id=3", StringExtensions.FormatAsQueryParams([1, 2, 3], ",", "id"));
         Assert.Equal("id=", StringExtensions.FormatAsQueryParams([], ",", "id"));
+    }
+
+    [Fact]
+    public void ToBase64_keeps_accented_letters()
+    {
+        Assert.Equal("Ação São João", System.Text.Encoding.UTF8.GetString(Convert.FromBase64String("Ação São João".ToBase64())));
     }
 
     [Theory]

@@ -86,12 +86,12 @@ public static class DateTimeExtensions
     }
 
     /// <summary>
-    /// End is 23:59:00 on the last day, so times in the final minute fall outside the range.
+    /// End is the last tick of the last day, so every time on that day falls inside the range.
     /// </summary>
     public static (DateTime StartDate, DateTime EndDate) GetMonthDateRange(DateTime date)
     {
         DateTime startDate = new DateTime(date.Year, date.Month, 1);
-        DateTime endDate = new DateTime(date.Year, date.Month, DateTime.DaysInMonth(date.Year, date.Month), 23, 59, 0);
+        DateTime endDate = startDate.AddMonths(1).AddTicks(-1);
         return (startDate, endDate);
     }
 
@@ -169,8 +169,7 @@ public static class DateTimeExtensions
     }
 
     /// <summary>
-    /// Takes the same date last year and spans that month's day count; no weekday alignment despite
-    /// its use for ByDayOfWeek.
+    /// Takes the same date last year and spans that month's day count; no weekday alignment.
     /// </summary>
     public static (DateTime StartDate, DateTime EndDate) GetPreviousYearPeriod(DateTime referenceDate)
     {
@@ -204,10 +203,11 @@ public static class DateTimeExtensions
                     prevEnd = endDate.AddYears(-1);
                     break;
 
-                // Start comes from startDate's shifted period, end is just endDate one year back.
+                // Start is the first day on or after startDate last year with its weekday; the span
+                // is kept, so the end shares endDate's weekday.
                 case ECalendarType.ByDayOfWeek:
-                    (prevStart, prevEnd) = GetPreviousYearPeriod(startDate);
-                    (prevEnd, DateTime _) = GetPreviousYearPeriod(endDate);
+                    prevStart = startDate.Add(GetPreviousYearAlignedDayWeek(DateOnly.FromDateTime(startDate)) - startDate.Date);
+                    prevEnd = endDate.Add(prevStart - startDate);
                     break;
             }
             return (prevStart, prevEnd);

@@ -4,8 +4,7 @@ public static class StringExtensions
 {
     public static string ToBase64(this string text)
     {
-        // ASCII encoding turns non-ASCII characters into '?' before encoding.
-        return Convert.ToBase64String(System.Text.Encoding.ASCII.GetBytes(text));
+        return Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(text));
     }
 
     public static string OnlyNumbers(this string? value)
