@@ -67,6 +67,8 @@ public class AgentProcessTests
         Assert.Contains($"==Getting Started, StreamSync360 v{typeof(UpdateService).Assembly.GetName().Version}", log);
         Assert.Contains("==Internet Online", log);
         Assert.Contains("==Language", log);
+        // No platform answers on localhost:5005 in the tests, so the login fails and its exception is logged whole.
+        Assert.Contains("System.Net.Http.HttpRequestException", log);
 
         var secondOutput = new StringBuilder();
         using Process second = StartAgent(secondOutput);
@@ -126,6 +128,12 @@ public class HubServiceTests
         var (replyMethod, reply) = await replies.Reader.ReadAsync().AsTask().WaitAsync(TimeSpan.FromSeconds(15));
         Assert.Equal(("ExecuteResponseByClient", "c-9"), (replyMethod, reply.CorrelationId));
         Assert.Equal(announcement.DataJson, reply.DataJson);
+
+        // A stop whose token is not cancelled stays stopped: no new connection and no new announcement.
+        await hubService.StopAsync(CancellationToken.None);
+        await Task.Delay(TimeSpan.FromSeconds(3));
+        Assert.False(hubService.IsConnected);
+        Assert.False(replies.Reader.TryRead(out _));
         cts.Cancel();
     }
 }

@@ -69,6 +69,22 @@ public class DataHandlerTests
     }
 
     [Fact]
+    public async Task Query_that_writes_is_refused_and_changes_nothing()
+    {
+        await using var db = new NpgsqlConnection(ConnectionString);
+        await db.OpenAsync();
+        await using (var create = new NpgsqlCommand(
+            "CREATE TABLE IF NOT EXISTS test_hub_write (version text); TRUNCATE test_hub_write; INSERT INTO test_hub_write VALUES ('before');", db))
+            await create.ExecuteNonQueryAsync();
+
+        HubDataResponse reply = await Run("update test_hub_write set version = 'after' returning version", nameof(CheckDataBaseDTO));
+
+        Assert.False(reply.IsSuccess);
+        await using var read = new NpgsqlCommand("SELECT version FROM test_hub_write", db);
+        Assert.Equal("before", await read.ExecuteScalarAsync());
+    }
+
+    [Fact]
     public void TypeResolver_matches_a_name_without_regard_to_case_and_gives_null_for_an_unknown_one()
     {
         Assert.Equal(typeof(CheckDataBaseDTO), TypeResolver.ResolveByName("CHECKDATABASEDTO"));

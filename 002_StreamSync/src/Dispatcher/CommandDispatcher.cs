@@ -23,10 +23,10 @@ public class CommandDispatcher(IServiceProvider provider) : ICommandDispatcher
 
         if (commandType == null)
         {
-            // Unknown commands get an empty payload that echoes the routing fields, rather than an
-            // exception.
+            // Unknown commands get an empty payload that echoes the correlation id and routing
+            // fields, rather than an exception.
             return new(
-                "",
+                request.CorrelationId,
                 request.ForUserId,
                 request.UserId,
                 request.ForGroupId,
@@ -45,7 +45,7 @@ public class CommandDispatcher(IServiceProvider provider) : ICommandDispatcher
         {
             // A missing handler gives the same empty reply as an unknown command.
             return new(
-                "",
+                request.CorrelationId,
                 request.ForUserId,
                 request.UserId,
                 request.ForGroupId,

@@ -35,6 +35,8 @@ public class DataHandler : ICommandHandler<GetDataCommand>
         {
             if (resolvedType is not null)
             {
+                // The hub's query only reads: a statement that writes fails like any failing query.
+                await db.ExecuteAsync("SET SESSION CHARACTERISTICS AS TRANSACTION READ ONLY");
                 var rs = await db.QueryAsync(resolvedType, request.Query!, commandType: System.Data.CommandType.Text);
 
                 dataJson = JsonSerializer.Serialize(rs);

@@ -11,7 +11,7 @@ public class NetworkHelper
     {
         try
         {
-            Ping ping = new Ping();
+            using Ping ping = new Ping();
             PingReply reply = ping.Send(Configuration.PingAddress);
 
             return reply.Status == IPStatus.Success;

@@ -24,10 +24,9 @@ namespace StreamSync.Services
 
         public async Task StartDownload()
         {
-            // A new client is created on every call, so calling StartDownload twice replaces the
-            // previous client without disposing it. The one-day timeout lets large packages
-            // finish.
-            _httpClient = new HttpClient { Timeout = TimeSpan.FromDays(1) };
+            // The client is created on the first call and reused by later ones. The one-day
+            // timeout lets large packages finish.
+            _httpClient ??= new HttpClient { Timeout = TimeSpan.FromDays(1) };
 
             // ResponseHeadersRead returns as soon as the headers arrive, so the body is streamed
             // to disk instead of being buffered in memory.
@@ -95,10 +94,10 @@ namespace StreamSync.Services
                 return;
 
             // Example: 1,500,000 bytes read out of 3,000,000 gives 50.00. The value is null when
-            // the total is unknown, and a zero total would give Infinity or NaN.
+            // the total is unknown, and an empty file is complete at 100.
             double? progressPercentage = null;
             if (totalDownloadSize.HasValue)
-                progressPercentage = Math.Round((double)totalBytesRead / totalDownloadSize.Value * 100, 2);
+                progressPercentage = totalDownloadSize.Value == 0 ? 100 : Math.Round((double)totalBytesRead / totalDownloadSize.Value * 100, 2);
 
             ProgressChanged(totalDownloadSize, totalBytesRead, progressPercentage);
         }

@@ -64,7 +64,7 @@ namespace StreamSync.Services
             {
                 // Exceptions are logged instead of rethrown so the host keeps running. The delay
                 // only postpones startup completion by five seconds.
-                _logger.LogError("==Error starting StreamSync360. {Message}", ex.Message);
+                _logger.LogError(ex, "==Error starting StreamSync360. {Message}", ex.Message);
                 await Task.Delay(5000, cancellationToken);
             }
         }

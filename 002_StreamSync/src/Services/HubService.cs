@@ -35,6 +35,7 @@ namespace StreamSync.Services
         // Task supervisora
         private Task? _supervisorTask;
         private CancellationTokenSource? _supervisorCts;
+        private CancellationToken _supervisorHostToken;
 
         public HubService(IAuthorizeProvider authorizeProvider, ICommandDispatcher commandDispatcher, ILogger<HostedService> logger, LoginHandler loginHandler)
         {
@@ -66,8 +67,8 @@ namespace StreamSync.Services
             await _connLock.WaitAsync(cancellationToken);
             try
             {
-                // Stopping disposes the connection. The finally block then creates a fresh one and
-                // restarts the supervisor unless the token was cancelled.
+                // Stopping disposes the connection and cancels the supervisor; nothing reconnects
+                // until StartAsync or RestartAsync.
                 if (_hubConnection is null) return;
 
                 try
@@ -89,13 +90,6 @@ namespace StreamSync.Services
                     // Reset de estados de log
                     _everConnected = false;
                     _loggedDisconnectedPhase = false;
-
-                    // Recriar conexão e subir o loop novamente
-                    if (!cancellationToken.IsCancellationRequested)
-                    {
-                        EnsureHubConnectionCreated();
-                        StartSupervisorLoop(cancellationToken);
-                    }
                 }
             }
             catch (Exception ex)
@@ -228,6 +222,7 @@ namespace StreamSync.Services
                 return;
 
             // Recria o CTS vinculado ao CT do host
+            _supervisorHostToken = cancellationToken;
             _supervisorCts?.Dispose();
             _supervisorCts = CancellationTokenSource.CreateLinkedTokenSource(cancellationToken);
             var supervisorToken = _supervisorCts.Token;
@@ -236,8 +231,8 @@ namespace StreamSync.Services
         }
 
         /// <summary>
-        /// Runs from the Closed event. It uses CancellationToken.None, so the new supervisor is no
-        /// longer linked to the host token.
+        /// Runs from the Closed event. The new supervisor is linked to the same host token as the
+        /// last one, and none starts after StopAsync.
         /// </summary>
         private async Task RestartSupervisorAsync()
         {
@@ -246,8 +241,9 @@ namespace StreamSync.Services
                 await _connLock.WaitAsync(CancellationToken.None);
                 try
                 {
+                    if (_supervisorCts is null) return;
                     EnsureHubConnectionCreated();
-                    StartSupervisorLoop(CancellationToken.None);
+                    StartSupervisorLoop(_supervisorHostToken);
                 }
                 finally
                 {
