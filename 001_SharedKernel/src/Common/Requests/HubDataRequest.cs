@@ -19,7 +19,7 @@ public class HubDataRequest
         // it.
         this.ExpiresAt = DateTimeOffset.UtcNow.Add(this.Timeout);
         // Each request expects one response unless a caller raises it.
-        this.ExpectedResponses = ExpectedResponses = 1;
+        this.ExpectedResponses = 1;
     }
 
     public string? CorrelationId { get; set; }
