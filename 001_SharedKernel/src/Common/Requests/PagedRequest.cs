@@ -5,6 +5,6 @@ public abstract record PagedRequest : Request
     /// <summary>
     /// Paging starts at page 1 with 25 items per page when the client sends neither.
     /// </summary>
-    public int PageNumber { get; set; } = 1;
-    public int PageSize { get; set; } = 25;
+    public int PageNumber { get; set; } = Configuration.DefaultPageNumber;
+    public int PageSize { get; set; } = Configuration.DefaultPageSize;
 }

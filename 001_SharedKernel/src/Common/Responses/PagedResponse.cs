@@ -4,7 +4,7 @@ namespace SharedKernel.Common.Responses;
 
 public class PagedResponse<TData> : Response<TData>
 {
-    public int PageSize { get; set; } = 25;
+    public int PageSize { get; set; } = Configuration.DefaultPageSize;
 
     #region Constructors
     /// <summary>
@@ -13,7 +13,7 @@ public class PagedResponse<TData> : Response<TData>
     /// </summary>
     [JsonConstructor]
     public PagedResponse(TData data, bool isSuccess, string messageKey, string message,
-        List<string> validations, int totalCount, int currentPage = 1, int pageSize = 25)
+        List<string> validations, int totalCount, int currentPage = Configuration.DefaultPageNumber, int pageSize = Configuration.DefaultPageSize)
         : base(data, isSuccess, messageKey, message, validations)
     {
         // Reassigns what the base constructor also receives, so these values hold whatever the
