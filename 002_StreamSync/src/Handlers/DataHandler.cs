@@ -49,9 +49,7 @@ public class DataHandler : ICommandHandler<GetDataCommand>
 
         await db.CloseAsync();
 
-        return await Task.FromResult
-            (
-            new HubDataResponse
+        return new HubDataResponse
             (
                 request.CorrelationId,
                 request.ForUserId,
@@ -60,7 +58,6 @@ public class DataHandler : ICommandHandler<GetDataCommand>
                 request.Command,
                 string.IsNullOrEmpty(dataJson) ? null : dataJson,
                 !string.IsNullOrEmpty(dataJson)
-            )
-        );
+            );
     }
 }
