@@ -10,15 +10,15 @@ public class AuthorizeProvider : AuthenticationStateProvider, IAuthorizeProvider
 {
     private readonly HttpClient _httpClient;
 
-    private string tokenKey;
-    private DateTime? expirationKey;
+    private string _token;
+    private DateTime? _expiration;
 
     private AuthenticationState NotAuthenticate => new AuthenticationState(new ClaimsPrincipal(new ClaimsIdentity()));
 
     public AuthorizeProvider(HttpClient httpClient)
     {
         _httpClient = httpClient;
-        tokenKey = string.Empty;
+        _token = string.Empty;
     }
 
     private AuthenticationState CreateAuthenticationState(string token)
@@ -31,8 +31,8 @@ public class AuthorizeProvider : AuthenticationStateProvider, IAuthorizeProvider
     {
         try
         {
-            var token = tokenKey;
-            var expiration = expirationKey;
+            var token = _token;
+            var expiration = _expiration;
             if (IsTokenExpired(token, expiration))
             {
                 await LogoutAsync();
@@ -50,12 +50,12 @@ public class AuthorizeProvider : AuthenticationStateProvider, IAuthorizeProvider
     {
         try
         {
-            var token = tokenKey;
-            var expiration = expirationKey;
+            var token = _token;
+            var expiration = _expiration;
             if (IsTokenExpired(token, expiration))
             {
-                tokenKey = string.Empty;
-                expirationKey = null;
+                _token = string.Empty;
+                _expiration = null;
                 _httpClient.DefaultRequestHeaders.Authorization = null;
                 _httpClient.DefaultRequestHeaders.Clear();
                 NotifyAuthenticationStateChanged(Task.FromResult(NotAuthenticate));
@@ -71,15 +71,15 @@ public class AuthorizeProvider : AuthenticationStateProvider, IAuthorizeProvider
 
     public DateTime? GetTokenExpiration()
     {
-        return expirationKey;
+        return _expiration;
     }
 
     public async Task LoginAsync(TokenDTO tokenDto)
     {
         try
         {
-            tokenKey = tokenDto.Token;
-            expirationKey = tokenDto.Expiration.ToUniversalTime();
+            _token = tokenDto.Token;
+            _expiration = tokenDto.Expiration.ToUniversalTime();
 
             await Task.Run(() =>
             {
@@ -97,8 +97,8 @@ public class AuthorizeProvider : AuthenticationStateProvider, IAuthorizeProvider
     {
         try
         {
-            tokenKey = string.Empty;
-            expirationKey = null;
+            _token = string.Empty;
+            _expiration = null;
 
             await Task.Run(() =>
             {
@@ -121,9 +121,7 @@ public class AuthorizeProvider : AuthenticationStateProvider, IAuthorizeProvider
 
             if (expiration is null) return true;
 
-            var exp = expiration.Value;
-            var now = DateTime.UtcNow;
-            return DateTime.Compare(exp, now) < 0;
+            return DateTime.Compare(expiration.Value, DateTime.UtcNow) < 0;
         }
         catch (Exception ex)
         {
