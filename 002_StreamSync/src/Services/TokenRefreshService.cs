@@ -46,7 +46,7 @@ public sealed class TokenRefreshService : BackgroundService
                     continue;
                 }
 
-                TimeSpan waitForNextRefresh = expiration!.Value.ToUniversalTime() - DateTime.UtcNow - RefreshSkew;
+                TimeSpan waitForNextRefresh = expiration.Value.ToUniversalTime() - DateTime.UtcNow - RefreshSkew;
                 if (waitForNextRefresh < MinWait)
                 {
                     waitForNextRefresh = MinWait;
