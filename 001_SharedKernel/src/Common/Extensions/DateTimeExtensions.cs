@@ -140,14 +140,14 @@ public static class DateTimeExtensions
     public static DateTime GetPreviousYearAlignedDayWeek(DateOnly referenceDate)
     {
         DateTime refDateTime = new DateTime(referenceDate.Year, referenceDate.Month, referenceDate.Day);
-        DateTime year = refDateTime.AddYears(-1);
+        DateTime previousYear = refDateTime.AddYears(-1);
 
-        while (refDateTime.DayOfWeek != year.DayOfWeek)
+        while (refDateTime.DayOfWeek != previousYear.DayOfWeek)
         {
-            year = year.AddDays(1);
+            previousYear = previousYear.AddDays(1);
         }
 
-        return year;
+        return previousYear;
     }
 
     /// <summary>
@@ -163,9 +163,9 @@ public static class DateTimeExtensions
             previousDate = previousDate.AddDays(-1);
         }
 
-        DateTime oldDate = previousDate.AddDays(dayCount - 1);
+        DateTime endDate = previousDate.AddDays(dayCount - 1);
 
-        return (previousDate, oldDate);
+        return (previousDate, endDate);
     }
 
     /// <summary>
@@ -261,10 +261,9 @@ public static class DateTimeExtensions
     /// </summary>
     public static (DateOnly startDate, DateOnly endDate) GetMonthRange(DateOnly date, int months)
     {
-        DateOnly todayDate = new DateOnly(date.Year, date.Month, 1);
-        DateOnly previousMonthDate = todayDate.AddMonths(-months);
-        DateOnly startDate = previousMonthDate;
-        DateOnly endDate = todayDate.AddDays(-1);
+        DateOnly firstDayOfMonth = new DateOnly(date.Year, date.Month, 1);
+        DateOnly startDate = firstDayOfMonth.AddMonths(-months);
+        DateOnly endDate = firstDayOfMonth.AddDays(-1);
         return (startDate, endDate);
     }
 
